@@ -44,6 +44,7 @@ namespace JalteLio.Common.Classes
                 RegKey = Registry.CurrentUser.CreateSubKey(k.KeyPath);
             }
             RegKey.SetValue(k.KeyName, value);
+            RegKey.Close();
         }
 
         public static T GetCustomSetting<T>(string KeyName, T DefaultValue)

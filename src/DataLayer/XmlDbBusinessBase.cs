@@ -143,7 +143,7 @@ namespace JalteLio.Common.DataLayer
 		#region Ctor
 		public LensParameters(string tableData, string tableSchema)
 		{
-			Init(tableData , tableSchema , "LensParameters");
+			Init(tableSchema , tableData , "LensParameters");
 		}
 		#endregion
 
