@@ -8,7 +8,7 @@ using Xunit;
 
 /// <summary>
 /// Lets a test act on a modal window the library opens: when a visible form with the title shows up,
-/// act runs on it, then the form is closed if act left it open.
+/// act runs on it, then every form still open is closed, so that none that act left open blocks the test.
 /// </summary>
 static class Dialogs
 {

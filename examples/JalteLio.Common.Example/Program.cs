@@ -42,7 +42,7 @@ namespace JalteLio.Common.Example
 				new SetLanguage().ShowDialog(form);
 				if (form.IsDisposed)
 				{
-					Environment.Exit(0); // a new choice exits from inside the dialog, and Mono's main loop then waits for a quit that was already taken
+					Environment.Exit(0); // under Mono the Application.Exit of a new choice, made inside the dialog, leaves this main loop running with no form
 				}
 			};
 			preview.Click += (s , e) => Preview();
