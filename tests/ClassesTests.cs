@@ -80,9 +80,13 @@ public class ClassesTests
 
 		RegUtils.SetCustomSetting("Section\\" + name , "v");
 		RegUtils.SetCustomSetting(name , 42);
+		RegUtils.SetCustomSetting(name + "Flag" , true);
+		RegUtils.SetCustomSetting(name + "Size" , 1.5);
 
 		Assert.Equal("v" , RegUtils.GetCustomSetting("Section\\" + name , ""));
 		Assert.Equal(42 , RegUtils.GetCustomSetting(name , 0));
+		Assert.True(RegUtils.GetCustomSetting(name + "Flag" , false));
+		Assert.Equal(1.5 , RegUtils.GetCustomSetting(name + "Size" , 0.0));
 		Assert.Equal("default" , RegUtils.GetCustomSetting("Other\\" + name , "default"));
 	}
 }

@@ -97,7 +97,7 @@ public class DataLayerTests
 		Assert.Equal(3 , lenses.GetAvailableLens(1 , -1.25 , -0.75 , 180).Id);
 		Assert.True(lenses.UseAvailableLens);
 
-		Assert.Equal(3 , lenses.GetAvailableLens(1 , -1.25 , -0.75 , 90).Id);
+		Assert.Equal(5 , lenses.GetAvailableLens(2 , 0.5 , -2 , 90).Id);
 		Assert.False(lenses.UseAvailableLens);
 
 		Assert.Null(lenses.GetAvailableLens(1 , 3 , -1 , 10));

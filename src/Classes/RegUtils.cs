@@ -54,8 +54,9 @@ namespace JalteLio.Common.Classes
             var RegKey = Registry.CurrentUser.OpenSubKey(k.KeyPath, true);
             if (RegKey != null && RegKey.GetValue(k.KeyName) != null)
             {
-                t = (T)RegKey.GetValue(k.KeyName);
+                t = (T)Convert.ChangeType(RegKey.GetValue(k.KeyName), typeof(T));
             }
+            RegKey?.Close();
             return t;
         }
         #endregion

@@ -196,7 +196,7 @@ namespace JalteLio.Common.DataLayer
 
 		private bool GetAvailableAxis(int LensId , double Sphere , double Cylinder)
 		{
-			return Refresh(BuildCriteria(LensId , Cylinder , Sphere));
+			return Refresh(BuildCriteria(LensId , Sphere , Cylinder));
 		}
 		private string BuildCriteria(int LensId , double Sphere , double Cylinder , int Axis)
 		{
