@@ -17,9 +17,7 @@ namespace JalteLio.Common.Classes
 
         public static RegUtils.KeyType RegBasePath(string KeyName)
         {
-            KeyType t;
-
-            t = new KeyType();
+            KeyType t = new KeyType();
             var a = new AssemblyInfo();
             t.KeyPath = "Software\\" + a.AssemblyCompany + "\\" + a.AssemblyProduct + "\\Settings\\";
             int i = KeyName.IndexOf('\\');
