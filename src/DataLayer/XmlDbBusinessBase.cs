@@ -129,8 +129,7 @@ namespace JalteLio.Common.DataLayer
 		private Image ConvertToImage(byte[] byteArray)
 		{
 			MemoryStream ms = new MemoryStream(byteArray);
-			Image image = Image.FromStream(ms);
-			return image;
+			return Image.FromStream(ms);
 		}
 		#endregion
 	}
